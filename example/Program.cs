@@ -11,6 +11,11 @@ public static class Program
     {
         // No main window: the app lives until the popup closes.
         var app = new Application { ShutdownMode = ShutdownMode.OnExplicitShutdown };
+        // The popup finds its badge brushes only in the application's resources.
+        app.Resources.MergedDictionaries.Add(new ResourceDictionary
+        {
+            Source = new Uri("pack://application:,,,/Dorravio.Wpf.Controls;component/Themes/Generic.xaml")
+        });
         app.Startup += (_, _) =>
         {
             DorravioDialog.Show("Saved.");
