@@ -1,6 +1,8 @@
 using System;
 using System.Windows;
 using System.Windows.Input;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
 using System.Windows.Threading;
 
 namespace Dorravio.Wpf.Controls;
@@ -54,7 +56,7 @@ public partial class DorravioNotificationPopup : Window
             _ => "✓"
         };
         // If the resource is missing, the badge keeps its XAML colour.
-        if (TryFindResource(brushKey) is System.Windows.Media.Brush brush)
+        if (TryFindResource(brushKey) is Brush brush)
             IconBadge.Background = brush;
         IconGlyph.Text = iconGlyph;
     }
@@ -67,7 +69,7 @@ public partial class DorravioNotificationPopup : Window
         // 1920-wide work area Left = 1920 - 360 - 16 = 1544.
         Top = work.Bottom - ActualHeight - 16;
 
-        var slideIn = (System.Windows.Media.Animation.Storyboard)Resources["SlideInStoryboard"];
+        var slideIn = (Storyboard)Resources["SlideInStoryboard"];
         slideIn.Begin(this);
         _timer.Start();
     }
@@ -86,7 +88,7 @@ public partial class DorravioNotificationPopup : Window
         if (_closing) return;
         _closing = true;
         _timer.Stop();
-        var fadeOut = (System.Windows.Media.Animation.Storyboard)Resources["FadeOutStoryboard"];
+        var fadeOut = (Storyboard)Resources["FadeOutStoryboard"];
         fadeOut.Begin(this);
     }
 
